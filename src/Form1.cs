@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace CSAdd
+{
+    class Form1 : Form
+    {
+    }
+}
