@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using ESPlus.Application.CustomizeInfo;
 using ESPlus.Rapid;
 
